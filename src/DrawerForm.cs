@@ -1,0 +1,133 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Drawer
+{
+    // DrawerForm: the main window. Its canvas's Image holds the finished figures.
+
+    public class DrawerForm : Form
+    {
+        internal System.Windows.Forms.PictureBox canvas;
+        private System.ComponentModel.IContainer components = null;
+
+        internal List<Figure> _figures = new List<Figure>();
+        internal Figure _figure = null;     // the figure being dragged
+        private string _figureType = "Line";
+        internal MainPopup _mainPopup;
+        private int _lastX = 0, _lastY = 0;   // end of the last line added by addNewLine
+
+        public DrawerForm()
+        {
+            InitializeComponent();
+
+            canvas.Image = new Bitmap(canvas.Width, canvas.Height);
+            Graphics g = Graphics.FromImage(canvas.Image);
+            g.Clear(Color.White);
+            g.Dispose();
+
+            _mainPopup = new MainPopup(this);
+        }
+
+        // kind of the next figure, chosen in MainPopup
+
+        public void onCreatePoint(object sender, EventArgs e) { _figureType = "Point"; }
+        public void onCreateLine(object sender, EventArgs e) { _figureType = "Line"; }
+        public void onCreateBox(object sender, EventArgs e) { _figureType = "Box"; }
+        public void onCreateCircle(object sender, EventArgs e) { _figureType = "Circle"; }
+        public void onCreateTv(object sender, EventArgs e) { _figureType = "TV"; }
+
+        private Figure newFigure(int x, int y)
+        {
+            switch (_figureType)
+            {
+                case "Point": return new Point(canvas, Color.Black, x, y);
+                case "Box": return new Box(canvas, Color.Black, x, y, x, y);
+                case "Circle": return new Circle(canvas, Color.Black, x, y, x, y);
+                case "TV": return new TV(canvas, Color.Black, x, y, x, y);
+                default: return new Line(canvas, Color.Black, x, y, x, y);
+            }
+        }
+
+        // draw a finished figure into the bitmap and keep it
+
+        private void addFigure(Figure figure)
+        {
+            Graphics g = Graphics.FromImage(canvas.Image);
+            figure.draw(g, null);
+            g.Dispose();
+            figure.makeRegion();
+            _figures.Add(figure);
+            canvas.Invalidate();
+        }
+
+        // ModalessDlg's OK: a line from where the previous one ended to (x, y)
+
+        public void addNewLine(int x, int y)
+        {
+            addFigure(new Line(canvas, Color.Black, _lastX, _lastY, x, y));
+            _lastX = x;
+            _lastY = y;
+        }
+
+        // canvas mouse events
+
+        public void canvasMouseDown(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Right)
+                _mainPopup.show(canvas, e.Location);
+            else if (e.Button == MouseButtons.Left)
+                _figure = newFigure(e.X, e.Y);
+        }
+
+        public void canvasMouseMove(object sender, MouseEventArgs e)
+        {
+            if (_figure == null) return;
+            Graphics g = canvas.CreateGraphics();
+            _figure.drawing(g, e.X, e.Y);
+            g.Dispose();
+        }
+
+        public void canvasMouseUp(object sender, MouseEventArgs e)
+        {
+            if (_figure == null) return;
+            canvasMouseMove(sender, e);
+            addFigure(_figure);
+            _figure = null;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.canvas = new System.Windows.Forms.PictureBox();
+            this.SuspendLayout();
+            // 
+            // canvas
+            // 
+            this.canvas.BackColor = System.Drawing.Color.White;
+            this.canvas.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.canvas.Name = "canvas";
+            this.canvas.MouseDown += new System.Windows.Forms.MouseEventHandler(this.canvasMouseDown);
+            this.canvas.MouseMove += new System.Windows.Forms.MouseEventHandler(this.canvasMouseMove);
+            this.canvas.MouseUp += new System.Windows.Forms.MouseEventHandler(this.canvasMouseUp);
+            // 
+            // DrawerForm
+            // 
+            this.ClientSize = new System.Drawing.Size(640, 480);
+            this.Controls.Add(this.canvas);
+            this.Name = "DrawerForm";
+            this.Text = "Drawer";
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+    }
+}
