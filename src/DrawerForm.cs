@@ -10,12 +10,18 @@ namespace Drawer
     public class DrawerForm : Form
     {
         internal System.Windows.Forms.PictureBox canvas;
+        private System.Windows.Forms.MainMenu mainMenu;
+        private System.Windows.Forms.MenuItem menuWindow;
+        internal System.Windows.Forms.MenuItem menuList;
+        internal System.Windows.Forms.MenuItem menuTree;
         private System.ComponentModel.IContainer components = null;
 
         internal List<Figure> _figures = new List<Figure>();
         internal Figure _figure = null;     // the figure being dragged
         private string _figureType = "Line";
         internal MainPopup _mainPopup;
+        internal ListForm _listForm;
+        internal TreeForm _treeForm;
         private int _lastX = 0, _lastY = 0;   // end of the last line added by addNewLine
 
         public DrawerForm()
@@ -28,7 +34,14 @@ namespace Drawer
             g.Dispose();
 
             _mainPopup = new MainPopup(this);
+            _listForm = new ListForm(this);
+            _treeForm = new TreeForm(this);
         }
+
+        // main menu: the List and Tree windows
+
+        public void onShowList(object sender, EventArgs e) { _listForm.Show(); }
+        public void onShowTree(object sender, EventArgs e) { _treeForm.Show(); }
 
         // kind of the next figure, chosen in MainPopup
 
@@ -59,6 +72,8 @@ namespace Drawer
             g.Dispose();
             figure.makeRegion();
             _figures.Add(figure);
+            _listForm.addFigure(figure);
+            _treeForm.addFigure(figure);
             canvas.Invalidate();
         }
 
@@ -109,6 +124,10 @@ namespace Drawer
         private void InitializeComponent()
         {
             this.canvas = new System.Windows.Forms.PictureBox();
+            this.mainMenu = new System.Windows.Forms.MainMenu();
+            this.menuWindow = new System.Windows.Forms.MenuItem();
+            this.menuList = new System.Windows.Forms.MenuItem();
+            this.menuTree = new System.Windows.Forms.MenuItem();
             this.SuspendLayout();
             // 
             // canvas
@@ -120,10 +139,33 @@ namespace Drawer
             this.canvas.MouseMove += new System.Windows.Forms.MouseEventHandler(this.canvasMouseMove);
             this.canvas.MouseUp += new System.Windows.Forms.MouseEventHandler(this.canvasMouseUp);
             // 
+            // mainMenu
+            // 
+            this.mainMenu.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] { this.menuWindow });
+            // 
+            // menuWindow
+            // 
+            this.menuWindow.Index = 0;
+            this.menuWindow.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] { this.menuList, this.menuTree });
+            this.menuWindow.Text = "Window";
+            // 
+            // menuList
+            // 
+            this.menuList.Index = 0;
+            this.menuList.Text = "List";
+            this.menuList.Click += new System.EventHandler(this.onShowList);
+            // 
+            // menuTree
+            // 
+            this.menuTree.Index = 1;
+            this.menuTree.Text = "Tree";
+            this.menuTree.Click += new System.EventHandler(this.onShowTree);
+            // 
             // DrawerForm
             // 
             this.ClientSize = new System.Drawing.Size(640, 480);
             this.Controls.Add(this.canvas);
+            this.Menu = this.mainMenu;
             this.Name = "DrawerForm";
             this.Text = "Drawer";
             this.ResumeLayout(false);

@@ -151,6 +151,7 @@ namespace Drawer
 
         private void ListForm_FormClosing(object sender, FormClosingEventArgs e)
         {
+            e.Cancel = true;
             Hide();
         }
 

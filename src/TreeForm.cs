@@ -106,6 +106,12 @@ namespace Drawer
             } 
         }
 
+        private void TreeForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            e.Cancel = true;
+            Hide();
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -135,6 +141,7 @@ namespace Drawer
             this.Controls.Add(this.treeView);
             this.Name = "TreeForm";
             this.Text = "TreeForm";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.TreeForm_FormClosing);
             this.ResumeLayout(false);
         }
     } 
