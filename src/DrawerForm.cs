@@ -20,6 +20,8 @@ namespace Drawer
         internal Figure _figure = null;     // the figure being dragged
         private string _figureType = "Line";
         internal MainPopup _mainPopup;
+        internal FigurePopup _figurePopup;
+        internal Figure _selected = null;   // the figure whose popup was shown
         internal ListForm _listForm;
         internal TreeForm _treeForm;
         private int _lastX = 0, _lastY = 0;   // end of the last line added by addNewLine
@@ -34,6 +36,7 @@ namespace Drawer
             g.Dispose();
 
             _mainPopup = new MainPopup(this);
+            _figurePopup = new FigurePopup(this);
             _listForm = new ListForm(this);
             _treeForm = new TreeForm(this);
         }
@@ -67,6 +70,7 @@ namespace Drawer
 
         private void addFigure(Figure figure)
         {
+            figure._popup = _figurePopup;
             Graphics g = Graphics.FromImage(canvas.Image);
             figure.draw(g, null);
             g.Dispose();
@@ -74,6 +78,61 @@ namespace Drawer
             _figures.Add(figure);
             _listForm.addFigure(figure);
             _treeForm.addFigure(figure);
+            canvas.Invalidate();
+        }
+
+        // the figure under (x, y), the one drawn last where figures overlap
+
+        private Figure findFigure(int x, int y)
+        {
+            for (int i = _figures.Count - 1; i >= 0; i--)
+                if (_figures[i]._region.IsVisible(x, y)) return _figures[i];
+            return null;
+        }
+
+        // the popup of a right click: over a figure its own, with the figure's handles; else MainPopup
+
+        internal Popup popupAt(int x, int y)
+        {
+            _selected = findFigure(x, y);
+            if (_selected == null) return _mainPopup;
+
+            Graphics g = canvas.CreateGraphics();
+            _selected.drawDots(g);
+            g.Dispose();
+            return _selected._popup;
+        }
+
+        // the handles go: the canvas is painted again from the bitmap
+
+        private void clearDots()
+        {
+            foreach (Figure figure in _figures)
+            {
+                if (figure._dotedFlag) canvas.Refresh();
+                figure._dotedFlag = false;
+            }
+        }
+
+        // FigurePopup: copy and delete the selected figure
+
+        public void onCopy(object sender, EventArgs e)
+        {
+            clearDots();
+            addFigure(_selected.copy());
+        }
+
+        public void onDelete(object sender, EventArgs e)
+        {
+            clearDots();
+            _figures.Remove(_selected);
+            _treeForm.removeFigure(_selected);
+
+            Graphics g = Graphics.FromImage(canvas.Image);
+            g.Clear(Color.White);
+            foreach (Figure figure in _figures)
+                figure.draw(g, null);
+            g.Dispose();
             canvas.Invalidate();
         }
 
@@ -90,8 +149,9 @@ namespace Drawer
 
         public void canvasMouseDown(object sender, MouseEventArgs e)
         {
+            clearDots();
             if (e.Button == MouseButtons.Right)
-                _mainPopup.show(canvas, e.Location);
+                popupAt(e.X, e.Y).show(canvas, e.Location);
             else if (e.Button == MouseButtons.Left)
                 _figure = newFigure(e.X, e.Y);
         }
