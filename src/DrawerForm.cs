@@ -14,6 +14,7 @@ namespace Drawer
         private System.Windows.Forms.MenuItem menuWindow;
         internal System.Windows.Forms.MenuItem menuList;
         internal System.Windows.Forms.MenuItem menuTree;
+        internal System.Windows.Forms.MenuItem menuDialog;
         private System.ComponentModel.IContainer components = null;
 
         internal List<Figure> _figures = new List<Figure>();
@@ -24,6 +25,7 @@ namespace Drawer
         internal Figure _selected = null;   // the figure whose popup was shown
         internal ListForm _listForm;
         internal TreeForm _treeForm;
+        internal ModalessDlg _dialog;
         private int _lastX = 0, _lastY = 0;   // end of the last line added by addNewLine
 
         public DrawerForm()
@@ -39,12 +41,14 @@ namespace Drawer
             _figurePopup = new FigurePopup(this);
             _listForm = new ListForm(this);
             _treeForm = new TreeForm(this);
+            _dialog = new ModalessDlg(this);
         }
 
-        // main menu: the List and Tree windows
+        // main menu: the List and Tree windows and the line dialog
 
         public void onShowList(object sender, EventArgs e) { _listForm.Show(); }
         public void onShowTree(object sender, EventArgs e) { _treeForm.Show(); }
+        public void onShowDialog(object sender, EventArgs e) { _dialog.Show(); }
 
         // kind of the next figure, chosen in MainPopup
 
@@ -188,6 +192,7 @@ namespace Drawer
             this.menuWindow = new System.Windows.Forms.MenuItem();
             this.menuList = new System.Windows.Forms.MenuItem();
             this.menuTree = new System.Windows.Forms.MenuItem();
+            this.menuDialog = new System.Windows.Forms.MenuItem();
             this.SuspendLayout();
             // 
             // canvas
@@ -206,7 +211,7 @@ namespace Drawer
             // menuWindow
             // 
             this.menuWindow.Index = 0;
-            this.menuWindow.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] { this.menuList, this.menuTree });
+            this.menuWindow.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] { this.menuList, this.menuTree, this.menuDialog });
             this.menuWindow.Text = "Window";
             // 
             // menuList
@@ -220,6 +225,12 @@ namespace Drawer
             this.menuTree.Index = 1;
             this.menuTree.Text = "Tree";
             this.menuTree.Click += new System.EventHandler(this.onShowTree);
+            // 
+            // menuDialog
+            // 
+            this.menuDialog.Index = 2;
+            this.menuDialog.Text = "Line Dialog";
+            this.menuDialog.Click += new System.EventHandler(this.onShowDialog);
             // 
             // DrawerForm
             // 

@@ -46,6 +46,12 @@ namespace Drawer
             Hide();
         }
 
+        private void ModalessDlg_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            e.Cancel = true;
+            Hide();
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -130,6 +136,7 @@ namespace Drawer
             this.Controls.Add(this.label1);
             this.Name = "ModalessDlg";
             this.Text = "ModalessDlg";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ModalessDlg_FormClosing);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
