@@ -18,11 +18,11 @@ namespace Drawer
         private System.ComponentModel.IContainer components = null;
 
         internal List<Figure> _figures = new List<Figure>();
-        internal Figure _figure = null;     // the figure being dragged
+        private Figure _figure = null;     // the figure being dragged
         private string _figureType = "Line";
         internal MainPopup _mainPopup;
         internal FigurePopup _figurePopup;
-        internal Figure _selected = null;   // the figure whose popup was shown
+        private Figure _selected = null;   // the figure whose popup was shown
         internal ListForm _listForm;
         internal TreeForm _treeForm;
         internal ModalessDlg _dialog;
