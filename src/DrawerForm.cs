@@ -33,9 +33,7 @@ namespace Drawer
             InitializeComponent();
 
             canvas.Image = new Bitmap(canvas.Width, canvas.Height);
-            Graphics g = Graphics.FromImage(canvas.Image);
-            g.Clear(Color.White);
-            g.Dispose();
+            redraw();
 
             _mainPopup = new MainPopup(this);
             _figurePopup = new FigurePopup(this);
@@ -131,7 +129,13 @@ namespace Drawer
             clearDots();
             _figures.Remove(_selected);
             _treeForm.removeFigure(_selected);
+            redraw();
+        }
 
+        // the bitmap drawn again: white, then the kept figures
+
+        private void redraw()
+        {
             Graphics g = Graphics.FromImage(canvas.Image);
             g.Clear(Color.White);
             foreach (Figure figure in _figures)

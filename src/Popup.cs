@@ -7,12 +7,10 @@ namespace Drawer
 
     public class Popup
     {
-        protected DrawerForm _view;
         protected internal ContextMenu _popupPtr;
 
         public Popup(DrawerForm view, string title)
         {
-            _view = view;
             _popupPtr = new ContextMenu();
 
             MenuItem item = new MenuItem(title);
