@@ -80,29 +80,16 @@ namespace Drawer
             if (figure.getX2() > 0 && figure.getY2() > 0)
                 figureInfo = "" + figure.getX1() + "," + figure.getY1() + "," + figure.getX2() + "," + figure.getY2();
 
-            MessageBox.Show(figureInfo); // 디버깅
+            // find nodes: only under the figure's own kind
 
-            // find nodes
+            TreeNode[] nodeToRemove = figureNodes.Find(figureInfo, false);
 
-            TreeNode[] nodeToRemove = treeView.Nodes[0].Nodes.Find(figureInfo, true);
-
-            if (nodeToRemove == null)
-            {
-                MessageBox.Show("null");
-            }
-            else
-            {
-                MessageBox.Show("TRUE");
-            }
-
-            MessageBox.Show(nodeToRemove.ToString());
-
-            // foreach -> nodeToRemove의 각 도형을 확인하여 노드를 지움 
+            // foreach -> nodeToRemove의 첫 도형의 노드만 지움: 같은 좌표의 다른 도형은 남음
 
             foreach(TreeNode node in nodeToRemove)
             {
-                MessageBox.Show("HERE");
                 figureNodes.Remove(node);
+                break;
             } 
         }
 

@@ -50,15 +50,17 @@ namespace Drawer.Tests
         public void deleteTakesTheFigureOffTheCanvasAndTheTree()
         {
             DrawerForm form = drawBoxAndLineInIt();
-            Timer closer = new Timer();     // dismisses removeFigure's message boxes
+            int boxes = 0;
+            Timer closer = new Timer();     // counts and dismisses any message box, so none can hang the test
             closer.Interval = 50;
-            closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray()) f.Close(); };
+            closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray()) { boxes++; f.Close(); } };
             closer.Start();
 
             Popup popup = form.popupAt(100, 90);    // the box
             Assert.Equal(" 삭제 ", popup._popupPtr.MenuItems[3].Text);
             popup._popupPtr.MenuItems[3].PerformClick();
             closer.Stop();
+            Assert.Equal(0, boxes);
 
             Assert.IsType<Line>(form._figures.Single());
             Assert.False(DrawingTests.black(form, 10, 80));
