@@ -94,7 +94,9 @@ namespace Drawer
                                   }; //1, 1, 1, 1
 
             System.Drawing.Drawing2D.GraphicsPath regionPath = new System.Drawing.Drawing2D.GraphicsPath(regionPoint, regionType);
+            if (_region != null) _region.Dispose();
             _region = new Region(regionPath);
+            regionPath.Dispose();
         }
 
     } 

@@ -101,7 +101,9 @@ namespace Drawer
             GraphicsPath regionPath = new GraphicsPath(regionPoint, regionType);
             // The region is built from the current coordinates, so it has to be rebuilt after move
             // or drawing changes them.
+            if (_region != null) _region.Dispose();
             _region = new Region(regionPath);
+            regionPath.Dispose();
            
         }
 

@@ -95,6 +95,7 @@ namespace Drawer
 
         public override void makeRegion()
         {
+            if (_region != null) _region.Dispose();
             _region = new Region(getRectangle());
         }
     }
