@@ -98,8 +98,8 @@ namespace Drawer
                 // MultiSelect is false, so the collection holds at most one item here.
                 if (selectedItem != null)
                 {
-                    foreach(ListViewItem list in selectedItem)
-                        listView.Items.Remove(list);
+                    foreach(ListViewItem item in selectedItem)
+                        listView.Items.Remove(item);
                     selectedItem = null;
                 }
             }
